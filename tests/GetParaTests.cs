@@ -1,5 +1,4 @@
 using System;
-using DllGetPara;
 using Xunit;
 
 namespace DllGetPara.Tests

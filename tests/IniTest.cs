@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using DllGetPara;
 using Xunit;
 
 // Para's fields are static and the ini folder is shared, so no two tests run at once.

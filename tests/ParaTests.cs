@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using DllGetPara;
 using Xunit;
 
 namespace DllGetPara.Tests
