@@ -64,7 +64,7 @@ namespace DllGetPara
             string content = DllFile.DllFile.loadText(file);
             if (content == null || content.Length == 0)
             {
-                content = Application.StartupPath + "/cmd/";
+                content = "http://127.0.0.1:12380/";
             }
             return content;
         }

@@ -45,6 +45,7 @@ namespace DllGetPara.Tests
             Assert.Equal(4, GetParaFromFile.getSplitFileSum());
             Assert.Equal(Application.StartupPath + "/result/", GetParaFromFile.getResultDir());
             Assert.Null(GetParaFromFile.getTecentOcrDir());
+            Assert.Equal("http://127.0.0.1:12380/", GetParaFromFile.getOcrWebserviceAddress());
             Assert.Throws<Exception>(() => GetParaFromFile.getPythonExecFilePath());
         }
 
