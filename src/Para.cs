@@ -238,7 +238,7 @@ namespace DllGetPara
 
             for (int i = 0; i < lineList.Count; i++)
             {
-                string line = (lineList[i]);
+                string line = lineList[i];
                 string[] instr = line.Split(new char[] { '=' }, 2);
                 if (instr[0] == "getIsOldByRectList")
                 {
@@ -969,7 +969,7 @@ namespace DllGetPara
                 }
                 if (instr[0] == "sqliteDbConnStr")
                 {
-                    sqliteDbConnStr = Convert.ToString(instr[1]);
+                    sqliteDbConnStr = instr[1];
                 }
                 // Not guarded, so bad input throws out of Init and skips the rest of the file.
                 if (instr[0] == "trainingFontId")
