@@ -100,8 +100,7 @@ namespace DllGetPara
         
             else
             {
-                string ret = @"G:\studytensorflow\tensorflow-english-ocr-64\";
-                return ret;
+                return @"G:\studytensorflow\tensorflow-english-ocr-64\";
 
             }
         }

@@ -128,8 +128,7 @@ namespace DllGetPara
             }
             else
             {
-                string basedir = "G:\\studytensorflow\\tensorflow-english-ocr-64\\";
-                return basedir;
+                return "G:\\studytensorflow\\tensorflow-english-ocr-64\\";
             }
         }
         public static bool getLittleTraingingFile() {

@@ -68,8 +68,7 @@ namespace DllGetPara
         {
             // Relative to the executable's folder, with a trailing slash, so callers can append a
             // file name directly.
-            string tmpDir = Application.StartupPath + "/temp/";
-            return tmpDir;
+            return Application.StartupPath + "/temp/";
         }
         static public string debugDir
         {
@@ -137,8 +136,7 @@ namespace DllGetPara
             get
             {
                 string file = System.Windows.Forms.Application.StartupPath + @"//ini//baidu_token.txt";
-                string line = DllFile.DllFile.loadText(file);
-                return line;
+                return DllFile.DllFile.loadText(file);
             }
         }
                 
@@ -154,7 +152,7 @@ namespace DllGetPara
                 // field comes from imgHeightCharSizeMaxRate = "". A '$' inside that string would
                 // shift every later field. The float is written in the current culture, so a comma
                 // decimal separator must also be read back in that culture.
-                string paraStr = charStandardSize + "$" +
+                return charStandardSize + "$" +
                 imageZoomInRate + "$" +
                 removeGrid + "$" +
                 keepRectCount + "$" +
@@ -163,13 +161,10 @@ namespace DllGetPara
                 arrangeMode + "$" +
                 callGridAnalysis + "$" +
                 removeLargeRateRect;
-                return paraStr;
             }
             catch
             {
-                {
-                    DllFile.DllFile.writeNew("error when apckupPara", @"d:\temp\log.txt");
-                }
+                DllFile.DllFile.writeNew("error when apckupPara", @"d:\temp\log.txt");
                 return "";
             }
         }
